@@ -8,12 +8,10 @@ public static class Program
     public static void Main()
     {
         Time.timeScale = 0;
-        new GameObject("main").AddComponent<main>().OnMouseDown();
-        Console.WriteLine("main: loaded " + Application.loadedLevelName + ", time scale " + Time.timeScale);
-        foreach (Type menu in new[] { typeof(main_L1), typeof(main_L2), typeof(main_L3), typeof(main_s1), typeof(main_s2), typeof(main_s3) })
+        foreach (Type menu in new[] { typeof(main), typeof(main_L1), typeof(main_L2), typeof(main_L3), typeof(main_s1), typeof(main_s2), typeof(main_s3) })
         {
             menu.GetMethod("OnMouseDown").Invoke(Activator.CreateInstance(menu), null);
-            Console.WriteLine(menu.Name + ": loaded " + Application.loadedLevelName);
+            Console.WriteLine(menu.Name + ": loaded " + Application.loadedLevelName + ", time scale " + Time.timeScale);
         }
 
         Destroy goal = new GameObject("Goal").AddComponent<Destroy>();
