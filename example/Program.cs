@@ -18,7 +18,7 @@ public static class Program
         foreach (string name in new[] { "Enemy", "Player" })
         {
             goal.OnTriggerEnter(new GameObject(name).AddComponent<Collider>());
-            Console.WriteLine(name + " entered the goal: loaded " + Application.loadedLevelName + ", goal still there: " + (bool)goal.gameObject);
+            Console.WriteLine(name + " entered the goal: win loaded " + (Application.loadedLevelName == "win") + ", goal still there: " + (bool)goal.gameObject);
         }
 
         ShowFps fps = new GameObject("Plane").AddComponent<ShowFps>();

@@ -4,10 +4,10 @@ using UnityEngine;
 public class Destroy : MonoBehaviour
 {
 	public virtual void OnTriggerEnter(Collider other) {
-		if(other.name == "Player")
+		if(other.name == "Player") {
 			Destroy(gameObject);
 
-		// The win screen loads for any collider entering, Player or not.
-		Application.LoadLevel("win");
+			Application.LoadLevel("win");
+		}
 	}
 }

@@ -23,15 +23,14 @@ public class GameTests
     }
 
     [Fact]
-    public void GoalLoadsWinForAnyColliderAndIsRemovedOnlyByThePlayer()
+    public void GoalLoadsWinAndIsRemovedOnlyForThePlayer()
     {
         Destroy goal = new GameObject("Goal").AddComponent<Destroy>();
         Application.loadedLevelName = null;
         goal.OnTriggerEnter(new GameObject("Enemy").AddComponent<Collider>());
-        Assert.Equal("win", Application.loadedLevelName);
+        Assert.Null(Application.loadedLevelName);
         Assert.True(goal.gameObject);
 
-        Application.loadedLevelName = null;
         goal.OnTriggerEnter(new GameObject("Player").AddComponent<Collider>());
         Assert.Equal("win", Application.loadedLevelName);
         Assert.False(goal.gameObject);
